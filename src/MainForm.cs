@@ -247,7 +247,7 @@ namespace VelneLio.WindowsClient.UI.Main {
         private bool isPathContainedInList(string path) {
             string fsPath = path.Trim().Trim(new char[] { '\\', '/' }).Trim();
             foreach (object obj in this.filesListView.Items) {
-                FileSystemInfo fsObj = obj as FileSystemInfo;
+                FileSystemInfo fsObj = ((UploadItemWrapper)obj).Item;
                 if (fsObj != null) {
                     string fsPathItem = fsObj.FullName.Trim().Trim(new char[] { '\\', '/' }).Trim(); 
                     if (String.Compare(fsPath, fsPathItem, true) == 0) {
@@ -656,7 +656,7 @@ namespace VelneLio.WindowsClient.UI.Main {
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e) {
-            FileSystemInfo fsInfo = (FileSystemInfo)this.filesListView.SelectedItems[0];
+            FileSystemInfo fsInfo = ((UploadItemWrapper)this.filesListView.SelectedItems[0]).Item;
             System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
             procStartInfo.FileName = fsInfo.FullName;
             procStartInfo.UseShellExecute = true;
@@ -1010,6 +1010,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             // change to language code
             Program.SetLanguageCode(languageCode);
             this.ChangeLanguage();
+            this.moreLinkLabel.Text = this.moreGroupBox.Visible ? Properties.Resources.MainFormNew_showMore_ : Properties.Resources.MainFormNew_hideMore_;
 
             adjustSelectedReceiverLanguage();
 
