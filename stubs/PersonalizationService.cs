@@ -78,8 +78,9 @@ namespace VelneLio.WindowsClient.VelneLioWindowsClientPersonalizationService {
 
         public bool CheckDropboxLogin(string userUniqueID, string eMail, string password) {
             Dictionary<string, string> record = readAccount(userUniqueID);
-            return this.IsDropboxConnected(userUniqueID)
-                && String.Compare(ServerFolder.Get(record, "DropboxEMail"), eMail.Trim(), true) == 0
+            string dropboxEMail = ServerFolder.Get(record, "DropboxEMail");
+            return dropboxEMail.Length > 0
+                && String.Compare(dropboxEMail, eMail.Trim(), true) == 0
                 && ServerFolder.Get(record, "DropboxPassword") == password;
         }
 
