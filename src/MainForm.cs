@@ -299,9 +299,8 @@ namespace VelneLio.WindowsClient.UI.Main {
 
         private void hideMore() {
             this.moreLinkLabel.Text = Properties.Resources.MainFormNew_hideMore_;
-            this.moreGroupBox.Visible = false;
 
-            // Left-to-right: the main group is widened to where the hidden group ended. Example:
+            // Left-to-right: the main group is widened to where the side group ends. Example:
             // 286 + 251 - 9 = 528.
             if (this.RightToLeft != System.Windows.Forms.RightToLeft.Yes) {
                 this.normalGroupBox.Width = (this.moreGroupBox.Right - this.normalGroupBox.Left);
@@ -309,6 +308,8 @@ namespace VelneLio.WindowsClient.UI.Main {
 
             this.MinimumSize = new Size(_initialMinSize.Width, _initialMinSize.Height);
             this.Size = new Size(this.MinimumSize.Width, this.Height);
+            // Hidden only after the resize, so that the anchored group moves with the window.
+            this.moreGroupBox.Visible = false;
 
             if (this.RightToLeft == System.Windows.Forms.RightToLeft.Yes) {
                 this.normalGroupBox.Left = this.moreGroupBox.Left;

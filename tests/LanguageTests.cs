@@ -30,6 +30,7 @@ namespace VelneLio.Tests {
         public void DeutschTranslatesAtOnceAndHoldsAfterRestartUntilAutomatic() {
             MainForm form = this.Start();
             Call(form, "linkLabel1_LinkClicked", null, null);
+            Get<ComboBox>(form, "receiversComboBox").Text = "bob@example.com";
             Click(form, "languageToolStripMenuItem_Click");
             ToolStripMenuItem languageMenu = Get<ToolStripMenuItem>(form, "languageToolStripMenuItem");
             languageMenu.DropDownItems[2].PerformClick();
@@ -38,6 +39,7 @@ namespace VelneLio.Tests {
             Assert.Equal("&Dateien hinzufügen...", Get<ToolStripMenuItem>(form, "addFileToolStripMenuItem").Text);
             Assert.Equal("Sprache", languageMenu.Text);
             Assert.Equal("« Weniger", Get<LinkLabel>(form, "moreLinkLabel").Text);
+            Assert.Equal("bob@example.com", Get<ComboBox>(form, "receiversComboBox").Text);
             Assert.Equal("de", ((Pair<string, string>)Get<ComboBox>(form, "receiverLanguageComboBox").SelectedItem).Second);
             Click(form, "languageToolStripMenuItem_Click");
             Assert.Equal("Automatisch", menuTexts(form)[0]);

@@ -39,6 +39,7 @@ namespace VelneLio.Tests {
 
             Call(form, "linkLabel1_LinkClicked", link, null);
             Assert.True(more.Visible);
+            Assert.True(more.Right <= more.Parent.ClientSize.Width);
             Assert.Equal("« Less", link.Text);
             Assert.Equal(424 + 251 + 9, form.MinimumSize.Width);
             Assert.True(form.Width > width);

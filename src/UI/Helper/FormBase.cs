@@ -47,16 +47,19 @@ namespace VelneLio.WindowsClient.UI.Helper {
                 return;
             }
             PropertyDescriptor textProperty = TypeDescriptor.GetProperties(component)["Text"];
-            if (!_designerTexts.ContainsKey(component)) {
-                _designerTexts[component] = (string)textProperty.GetValue(component);
-            }
             string text = null;
             try {
                 text = resources.GetString(name + ".Text", CultureInfo.CurrentUICulture);
             } catch (MissingManifestResourceException) {
                 // a form without resources keeps the designer's texts
             }
-            textProperty.SetValue(component, text ?? _designerTexts[component]);
+            if (text != null && !_designerTexts.ContainsKey(component)) {
+                _designerTexts[component] = (string)textProperty.GetValue(component);
+            }
+            // a text that no resource translates, such as what the user typed, is left as it is
+            if (text != null || _designerTexts.ContainsKey(component)) {
+                textProperty.SetValue(component, text ?? _designerTexts[component]);
+            }
         }
 
         /// <summary>
