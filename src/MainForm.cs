@@ -241,11 +241,12 @@ namespace VelneLio.WindowsClient.UI.Main {
         }
 
         /// <summary>
-        /// Paths are compared case-insensitively, ignoring surrounding whitespace and leading or
-        /// trailing slashes. Example: "C:\Data\" matches "c:\data".
+        /// Full paths are compared case-insensitively, ignoring surrounding whitespace and leading or
+        /// trailing slashes; a relative path counts from the current folder. Example: "C:\Data\"
+        /// matches "c:\data".
         /// </summary>
         private bool isPathContainedInList(string path) {
-            string fsPath = path.Trim().Trim(new char[] { '\\', '/' }).Trim();
+            string fsPath = Path.GetFullPath(path).Trim().Trim(new char[] { '\\', '/' }).Trim();
             foreach (object obj in this.filesListView.Items) {
                 FileSystemInfo fsObj = ((UploadItemWrapper)obj).Item;
                 if (fsObj != null) {

@@ -67,7 +67,8 @@ namespace VelneLio.WindowsClient.VelneLioWindowsClientUpdateChecker {
         }
 
         /// <summary>
-        /// Runs the request on a worker; the event is raised on the caller's context.
+        /// Runs the request on a worker; IsUpdateAvailableCompleted, the one completion event that
+        /// the client subscribes to, is raised on the caller's context.
         /// </summary>
         public void IsUpdateAvailable3Async(WindowsClientUpdateCheckInfoInformation3 info) {
             AsyncOperation operation = AsyncOperationManager.CreateOperation(null);

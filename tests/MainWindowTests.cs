@@ -63,8 +63,11 @@ namespace VelneLio.Tests {
             ListBox list = Get<ListBox>(form, "filesListView");
             list.Items.Clear();
 
-            DataObject data = new DataObject(DataFormats.FileDrop, new string[] { script, folder, folder + "/", Path.Combine(this.Root, "missing.txt"), script });
+            string here = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(script);
+            DataObject data = new DataObject(DataFormats.FileDrop, new string[] { script, folder, folder + "/", Path.Combine(this.Root, "missing.txt"), script, "open-me.sh", "folder" });
             Call(form, "mainForm_DragDrop", form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Environment.CurrentDirectory = here;
             Assert.Equal(new string[] { script, folder }, listed(form));
 
             list.SelectedIndex = 0;
