@@ -29,12 +29,12 @@ namespace VelneLio.WindowsClient.UI.Main {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.panel1 = new System.Windows.Forms.Panel();
             this.panelForHeader = new System.Windows.Forms.Panel();
-            this.label6 = new VelneLio.WindowsClient.UI.Controls.LinearGradientPanel();
+            this.headerGradientPanel = new VelneLio.WindowsClient.UI.Controls.LinearGradientPanel();
             this.optionsButton = new System.Windows.Forms.Button();
             this.aboutContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.visitWebsiteWwwvelneliocomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.visitMyOnlineAccountToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.logInToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.checkForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -51,13 +51,13 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.label5 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.moreGroupBox = new System.Windows.Forms.GroupBox();
-            this.expiresAfterDownloadCountTextBox = new System.Windows.Forms.NumericUpDown();
-            this.expiresDaysComboBox = new System.Windows.Forms.NumericUpDown();
+            this.expiresAfterDownloadCountNumericUpDown = new System.Windows.Forms.NumericUpDown();
+            this.expiresDaysNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.receiverLanguageComboBox = new System.Windows.Forms.ComboBox();
             this.label11 = new System.Windows.Forms.Label();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.passwordContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.dUMMYToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sendPasswordInDownloadEmailToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sendPasswordInSeparateEmailToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.doNotSendPasswordToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.storeInDropboxCheckBox = new System.Windows.Forms.CheckBox();
@@ -97,13 +97,13 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.initialBackgroundWorker = new System.ComponentModel.BackgroundWorker();
             this.panel1.SuspendLayout();
             this.panelForHeader.SuspendLayout();
-            this.label6.SuspendLayout();
+            this.headerGradientPanel.SuspendLayout();
             this.aboutContextMenuStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cornerPictureBox)).BeginInit();
             this.panel2.SuspendLayout();
             this.moreGroupBox.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.expiresAfterDownloadCountTextBox)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.expiresDaysComboBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.expiresAfterDownloadCountNumericUpDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.expiresDaysNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
             this.passwordContextMenuStrip.SuspendLayout();
             this.normalGroupBox.SuspendLayout();
@@ -132,7 +132,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             // panelForHeader
             // 
             this.panelForHeader.BackColor = System.Drawing.SystemColors.ControlDark;
-            this.panelForHeader.Controls.Add(this.label6);
+            this.panelForHeader.Controls.Add(this.headerGradientPanel);
             this.panelForHeader.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelForHeader.Location = new System.Drawing.Point(0, 0);
             this.panelForHeader.Margin = new System.Windows.Forms.Padding(0);
@@ -141,22 +141,22 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.panelForHeader.Size = new System.Drawing.Size(552, 75);
             this.panelForHeader.TabIndex = 0;
             // 
-            // label6
+            // headerGradientPanel
             // 
-            this.label6.AutoSize = true;
-            this.label6.Controls.Add(this.optionsButton);
-            this.label6.Controls.Add(this.cornerPictureBox);
-            this.label6.Controls.Add(this.label4);
-            this.label6.Controls.Add(this.label5);
-            this.label6.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label6.GradientDirection = System.Drawing.Drawing2D.LinearGradientMode.BackwardDiagonal;
-            this.label6.GradientEnd = System.Drawing.Color.GreenYellow;
-            this.label6.GradientStart = System.Drawing.Color.White;
-            this.label6.Location = new System.Drawing.Point(0, 0);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(552, 74);
-            this.label6.TabIndex = 0;
-            this.label6.Text = "sw";
+            this.headerGradientPanel.AutoSize = true;
+            this.headerGradientPanel.Controls.Add(this.optionsButton);
+            this.headerGradientPanel.Controls.Add(this.cornerPictureBox);
+            this.headerGradientPanel.Controls.Add(this.label4);
+            this.headerGradientPanel.Controls.Add(this.label5);
+            this.headerGradientPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.headerGradientPanel.GradientDirection = System.Drawing.Drawing2D.LinearGradientMode.BackwardDiagonal;
+            this.headerGradientPanel.GradientEnd = System.Drawing.Color.GreenYellow;
+            this.headerGradientPanel.GradientStart = System.Drawing.Color.White;
+            this.headerGradientPanel.Location = new System.Drawing.Point(0, 0);
+            this.headerGradientPanel.Name = "headerGradientPanel";
+            this.headerGradientPanel.Size = new System.Drawing.Size(552, 74);
+            this.headerGradientPanel.TabIndex = 0;
+            this.headerGradientPanel.Text = "sw";
             // 
             // optionsButton
             // 
@@ -179,7 +179,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.aboutContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.optionsToolStripMenuItem,
             this.toolStripSeparator3,
-            this.visitWebsiteWwwvelneliocomToolStripMenuItem,
+            this.visitMyOnlineAccountToolStripMenuItem,
             this.logInToolStripMenuItem,
             this.toolStripSeparator2,
             this.checkForUpdatesToolStripMenuItem,
@@ -204,15 +204,15 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new System.Drawing.Size(179, 6);
             // 
-            // visitWebsiteWwwvelneliocomToolStripMenuItem
+            // visitMyOnlineAccountToolStripMenuItem
             // 
-            this.visitWebsiteWwwvelneliocomToolStripMenuItem.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
-            this.visitWebsiteWwwvelneliocomToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("visitWebsiteWwwvelneliocomToolStripMenuItem.Image")));
-            this.visitWebsiteWwwvelneliocomToolStripMenuItem.Name = "visitWebsiteWwwvelneliocomToolStripMenuItem";
-            this.visitWebsiteWwwvelneliocomToolStripMenuItem.RightToLeftAutoMirrorImage = true;
-            this.visitWebsiteWwwvelneliocomToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
-            this.visitWebsiteWwwvelneliocomToolStripMenuItem.Text = "Visit my online account";
-            this.visitWebsiteWwwvelneliocomToolStripMenuItem.Click += new System.EventHandler(this.visitWebsiteWwwvelneliocomToolStripMenuItem_Click);
+            this.visitMyOnlineAccountToolStripMenuItem.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+            this.visitMyOnlineAccountToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("visitMyOnlineAccountToolStripMenuItem.Image")));
+            this.visitMyOnlineAccountToolStripMenuItem.Name = "visitMyOnlineAccountToolStripMenuItem";
+            this.visitMyOnlineAccountToolStripMenuItem.RightToLeftAutoMirrorImage = true;
+            this.visitMyOnlineAccountToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
+            this.visitMyOnlineAccountToolStripMenuItem.Text = "Visit my online account";
+            this.visitMyOnlineAccountToolStripMenuItem.Click += new System.EventHandler(this.visitMyOnlineAccountToolStripMenuItem_Click);
             // 
             // logInToolStripMenuItem
             // 
@@ -263,7 +263,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.languageToolStripMenuItem.RightToLeftAutoMirrorImage = true;
             this.languageToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
             this.languageToolStripMenuItem.Text = "Language";
-            this.languageToolStripMenuItem.DropDownOpening += new System.EventHandler(this.languageToolStripMenuItem_Click);
+            this.languageToolStripMenuItem.DropDownOpening += new System.EventHandler(this.languageToolStripMenuItem_DropDownOpening);
             // 
             // automaticToolStripMenuItem
             // 
@@ -352,8 +352,8 @@ namespace VelneLio.WindowsClient.UI.Main {
             // 
             this.moreGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.moreGroupBox.Controls.Add(this.expiresAfterDownloadCountTextBox);
-            this.moreGroupBox.Controls.Add(this.expiresDaysComboBox);
+            this.moreGroupBox.Controls.Add(this.expiresAfterDownloadCountNumericUpDown);
+            this.moreGroupBox.Controls.Add(this.expiresDaysNumericUpDown);
             this.moreGroupBox.Controls.Add(this.receiverLanguageComboBox);
             this.moreGroupBox.Controls.Add(this.label11);
             this.moreGroupBox.Controls.Add(this.pictureBox3);
@@ -373,46 +373,46 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.moreGroupBox.TabIndex = 1;
             this.moreGroupBox.TabStop = false;
             // 
-            // expiresAfterDownloadCountTextBox
+            // expiresAfterDownloadCountNumericUpDown
             // 
-            this.expiresAfterDownloadCountTextBox.Location = new System.Drawing.Point(124, 51);
-            this.expiresAfterDownloadCountTextBox.Minimum = new decimal(new int[] {
+            this.expiresAfterDownloadCountNumericUpDown.Location = new System.Drawing.Point(124, 51);
+            this.expiresAfterDownloadCountNumericUpDown.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.expiresAfterDownloadCountTextBox.Name = "expiresAfterDownloadCountTextBox";
-            this.expiresAfterDownloadCountTextBox.Size = new System.Drawing.Size(38, 21);
-            this.expiresAfterDownloadCountTextBox.TabIndex = 4;
-            this.expiresAfterDownloadCountTextBox.Value = new decimal(new int[] {
+            this.expiresAfterDownloadCountNumericUpDown.Name = "expiresAfterDownloadCountNumericUpDown";
+            this.expiresAfterDownloadCountNumericUpDown.Size = new System.Drawing.Size(38, 21);
+            this.expiresAfterDownloadCountNumericUpDown.TabIndex = 4;
+            this.expiresAfterDownloadCountNumericUpDown.Value = new decimal(new int[] {
             80,
             0,
             0,
             0});
-            this.expiresAfterDownloadCountTextBox.ValueChanged += new System.EventHandler(this.expiresAfterDownloadCountTextBox_TextChanged);
+            this.expiresAfterDownloadCountNumericUpDown.ValueChanged += new System.EventHandler(this.expiresAfterDownloadCountNumericUpDown_ValueChanged);
             // 
-            // expiresDaysComboBox
+            // expiresDaysNumericUpDown
             // 
-            this.expiresDaysComboBox.Location = new System.Drawing.Point(124, 23);
-            this.expiresDaysComboBox.Maximum = new decimal(new int[] {
+            this.expiresDaysNumericUpDown.Location = new System.Drawing.Point(124, 23);
+            this.expiresDaysNumericUpDown.Maximum = new decimal(new int[] {
             30,
             0,
             0,
             0});
-            this.expiresDaysComboBox.Minimum = new decimal(new int[] {
+            this.expiresDaysNumericUpDown.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.expiresDaysComboBox.Name = "expiresDaysComboBox";
-            this.expiresDaysComboBox.Size = new System.Drawing.Size(38, 21);
-            this.expiresDaysComboBox.TabIndex = 1;
-            this.expiresDaysComboBox.Value = new decimal(new int[] {
+            this.expiresDaysNumericUpDown.Name = "expiresDaysNumericUpDown";
+            this.expiresDaysNumericUpDown.Size = new System.Drawing.Size(38, 21);
+            this.expiresDaysNumericUpDown.TabIndex = 1;
+            this.expiresDaysNumericUpDown.Value = new decimal(new int[] {
             20,
             0,
             0,
             0});
-            this.expiresDaysComboBox.ValueChanged += new System.EventHandler(this.expiresDaysComboBox_SelectedIndexChanged);
+            this.expiresDaysNumericUpDown.ValueChanged += new System.EventHandler(this.expiresDaysNumericUpDown_ValueChanged);
             // 
             // receiverLanguageComboBox
             // 
@@ -455,22 +455,22 @@ namespace VelneLio.WindowsClient.UI.Main {
             // 
             this.passwordContextMenuStrip.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.passwordContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.dUMMYToolStripMenuItem,
+            this.sendPasswordInDownloadEmailToolStripMenuItem,
             this.sendPasswordInSeparateEmailToolStripMenuItem,
             this.doNotSendPasswordToolStripMenuItem});
             this.passwordContextMenuStrip.Name = "passwordContextMenuStrip";
             this.passwordContextMenuStrip.Size = new System.Drawing.Size(258, 92);
             // 
-            // dUMMYToolStripMenuItem
+            // sendPasswordInDownloadEmailToolStripMenuItem
             // 
-            this.dUMMYToolStripMenuItem.Checked = true;
-            this.dUMMYToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.dUMMYToolStripMenuItem.Name = "dUMMYToolStripMenuItem";
-            this.dUMMYToolStripMenuItem.RightToLeftAutoMirrorImage = true;
-            this.dUMMYToolStripMenuItem.Size = new System.Drawing.Size(257, 22);
-            this.dUMMYToolStripMenuItem.Tag = "0";
-            this.dUMMYToolStripMenuItem.Text = "Send password in the download e-mail";
-            this.dUMMYToolStripMenuItem.Click += new System.EventHandler(this.dUMMYToolStripMenuItem_Click);
+            this.sendPasswordInDownloadEmailToolStripMenuItem.Checked = true;
+            this.sendPasswordInDownloadEmailToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.sendPasswordInDownloadEmailToolStripMenuItem.Name = "sendPasswordInDownloadEmailToolStripMenuItem";
+            this.sendPasswordInDownloadEmailToolStripMenuItem.RightToLeftAutoMirrorImage = true;
+            this.sendPasswordInDownloadEmailToolStripMenuItem.Size = new System.Drawing.Size(257, 22);
+            this.sendPasswordInDownloadEmailToolStripMenuItem.Tag = "0";
+            this.sendPasswordInDownloadEmailToolStripMenuItem.Text = "Send password in the download e-mail";
+            this.sendPasswordInDownloadEmailToolStripMenuItem.Click += new System.EventHandler(this.sendPasswordInDownloadEmailToolStripMenuItem_Click);
             // 
             // sendPasswordInSeparateEmailToolStripMenuItem
             // 
@@ -560,7 +560,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.expiresAfterDownloadCountCheckBox.TabIndex = 3;
             this.expiresAfterDownloadCountCheckBox.Text = "File expires &after";
             this.expiresAfterDownloadCountCheckBox.UseVisualStyleBackColor = true;
-            this.expiresAfterDownloadCountCheckBox.CheckedChanged += new System.EventHandler(this.expiresAfterCheckBox_CheckedChanged);
+            this.expiresAfterDownloadCountCheckBox.CheckedChanged += new System.EventHandler(this.expiresAfterDownloadCountCheckBox_CheckedChanged);
             // 
             // expiresDaysCheckBox
             // 
@@ -572,7 +572,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.expiresDaysCheckBox.TabIndex = 0;
             this.expiresDaysCheckBox.Text = "File e&xpires in";
             this.expiresDaysCheckBox.UseVisualStyleBackColor = true;
-            this.expiresDaysCheckBox.CheckedChanged += new System.EventHandler(this.fileExpiresCheckBox_CheckedChanged);
+            this.expiresDaysCheckBox.CheckedChanged += new System.EventHandler(this.expiresDaysCheckBox_CheckedChanged);
             // 
             // protectWithPasswordCheckBox
             // 
@@ -638,7 +638,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.moreLinkLabel.Text = "More »";
             this.moreLinkLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.moreLinkLabel.VisitedLinkColor = System.Drawing.Color.Blue;
-            this.moreLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.moreLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.moreLinkLabel_LinkClicked);
             // 
             // pictureBox2
             // 
@@ -807,7 +807,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.receiversComboBox.Size = new System.Drawing.Size(244, 21);
             this.receiversComboBox.TabIndex = 3;
             this.receiversComboBox.SelectedIndexChanged += new System.EventHandler(this.receiversComboBox_SelectedIndexChanged);
-            this.receiversComboBox.TextChanged += new System.EventHandler(this.receiversComboBox_TextUpdate);
+            this.receiversComboBox.TextChanged += new System.EventHandler(this.receiversComboBox_TextChanged);
             // 
             // label3
             // 
@@ -921,22 +921,22 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "VelneLio";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.mainForm_FormClosing);
-            this.Load += new System.EventHandler(this.MainFormNew_Load);
-            this.Shown += new System.EventHandler(this.MainFormNew_Shown);
+            this.Load += new System.EventHandler(this.mainForm_Load);
+            this.Shown += new System.EventHandler(this.mainForm_Shown);
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.mainForm_DragDrop);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.mainForm_DragEnter);
             this.panel1.ResumeLayout(false);
             this.panelForHeader.ResumeLayout(false);
             this.panelForHeader.PerformLayout();
-            this.label6.ResumeLayout(false);
-            this.label6.PerformLayout();
+            this.headerGradientPanel.ResumeLayout(false);
+            this.headerGradientPanel.PerformLayout();
             this.aboutContextMenuStrip.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cornerPictureBox)).EndInit();
             this.panel2.ResumeLayout(false);
             this.moreGroupBox.ResumeLayout(false);
             this.moreGroupBox.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.expiresAfterDownloadCountTextBox)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.expiresDaysComboBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.expiresAfterDownloadCountNumericUpDown)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.expiresDaysNumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             this.passwordContextMenuStrip.ResumeLayout(false);
             this.normalGroupBox.ResumeLayout(false);
@@ -958,14 +958,14 @@ namespace VelneLio.WindowsClient.UI.Main {
         
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panelForHeader;
-        private VelneLio.WindowsClient.UI.Controls.LinearGradientPanel label6;
+        private VelneLio.WindowsClient.UI.Controls.LinearGradientPanel headerGradientPanel;
         private System.Windows.Forms.PictureBox cornerPictureBox;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Button optionsButton;
         private System.Windows.Forms.ContextMenuStrip aboutContextMenuStrip;
-        private System.Windows.Forms.ToolStripMenuItem visitWebsiteWwwvelneliocomToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem visitMyOnlineAccountToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
@@ -1010,11 +1010,11 @@ namespace VelneLio.WindowsClient.UI.Main {
         private System.Windows.Forms.ToolStripMenuItem logInToolStripMenuItem;
         private System.Windows.Forms.PictureBox pictureBox3;
         private System.Windows.Forms.ContextMenuStrip passwordContextMenuStrip;
-        private System.Windows.Forms.ToolStripMenuItem dUMMYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sendPasswordInDownloadEmailToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sendPasswordInSeparateEmailToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem doNotSendPasswordToolStripMenuItem;
-        private System.Windows.Forms.NumericUpDown expiresDaysComboBox;
-        private System.Windows.Forms.NumericUpDown expiresAfterDownloadCountTextBox;
+        private System.Windows.Forms.NumericUpDown expiresDaysNumericUpDown;
+        private System.Windows.Forms.NumericUpDown expiresAfterDownloadCountNumericUpDown;
         private System.Windows.Forms.ToolStripSeparator languageSeparator;
         private System.Windows.Forms.ToolStripMenuItem languageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem automaticToolStripMenuItem;

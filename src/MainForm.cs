@@ -70,15 +70,15 @@ namespace VelneLio.WindowsClient.UI.Main {
                 if (this.protectWithPasswordCheckBox.Checked && this.passwordTextBox.Text.Trim().Length <= 0) {
                     this.buttonUpload.Enabled = false;
                 }
-                if (this.expiresAfterDownloadCountCheckBox.Checked && ConvertHelper.ToInt32(this.expiresAfterDownloadCountTextBox.Text) <= 0) {
+                if (this.expiresAfterDownloadCountCheckBox.Checked && ConvertHelper.ToInt32(this.expiresAfterDownloadCountNumericUpDown.Text) <= 0) {
                     this.buttonUpload.Enabled = false;
                 }
             }
 
             // enabled/disabled
-            this.expiresDaysComboBox.Enabled = this.expiresDaysCheckBox.Checked;
+            this.expiresDaysNumericUpDown.Enabled = this.expiresDaysCheckBox.Checked;
             this.passwordTextBox.Enabled = this.protectWithPasswordCheckBox.Checked;
-            this.expiresAfterDownloadCountTextBox.Enabled = this.expiresAfterDownloadCountCheckBox.Checked;
+            this.expiresAfterDownloadCountNumericUpDown.Enabled = this.expiresAfterDownloadCountCheckBox.Checked;
 
             // log-in hide/show
             this.logInToolStripMenuItem.Visible = Options.Current.IsUserLoggedIn && Options.Current.IsPcidUser;
@@ -391,7 +391,7 @@ namespace VelneLio.WindowsClient.UI.Main {
         #endregion
 
         #region Private Handlers
-        private void MainFormNew_Load(object sender, EventArgs e) {
+        private void mainForm_Load(object sender, EventArgs e) {
 
             // Must be captured before hideMore, which reads it to reset MinimumSize.
             this._initialMinSize = this.MinimumSize;
@@ -441,7 +441,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.updateUI();
         }
 
-        private void MainFormNew_Shown(object sender, EventArgs e) {
+        private void mainForm_Shown(object sender, EventArgs e) {
             Application.DoEvents();
 
             // check for updates
@@ -486,8 +486,8 @@ namespace VelneLio.WindowsClient.UI.Main {
                 info.DoesExpire = (this.expiresDaysCheckBox.Checked == true);
                 // The date is always computed, and DoesExpire decides whether it applies. Example:
                 // value 20 means now plus 20 days.
-                info.ExpirationDate = DateTime.Now.AddDays(ConvertHelper.ToInt32(this.expiresDaysComboBox.Value));
-                info.DoesExpireAfterNumberOfDownloads = ConvertHelper.ToInt32(this.expiresAfterDownloadCountTextBox.Value);
+                info.ExpirationDate = DateTime.Now.AddDays(ConvertHelper.ToInt32(this.expiresDaysNumericUpDown.Value));
+                info.DoesExpireAfterNumberOfDownloads = ConvertHelper.ToInt32(this.expiresAfterDownloadCountNumericUpDown.Value);
                 info.DoesExpireAfterDownloads = this.expiresAfterDownloadCountCheckBox.Checked;
                 info.NotifyUponDownload = this.notifyUponDownloadCheckBox.Checked;
                 info.StoreInDropbox = this.storeInDropboxCheckBox.Checked;
@@ -498,7 +498,7 @@ namespace VelneLio.WindowsClient.UI.Main {
 
                 // The three password menu handlers keep exactly one of these items checked. The
                 // first is checked by the designer.
-                if (this.dUMMYToolStripMenuItem.Checked) {
+                if (this.sendPasswordInDownloadEmailToolStripMenuItem.Checked) {
                     info.PasswordMode = ClientLib.PasswordMode.SendInOneMail;
                 } else if (this.sendPasswordInSeparateEmailToolStripMenuItem.Checked) {
                     info.PasswordMode = ClientLib.PasswordMode.SendInSeparateMail;
@@ -561,7 +561,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.unselectEMailComboBox();
         }
 
-        private void receiversComboBox_TextUpdate(object sender, EventArgs e) {
+        private void receiversComboBox_TextChanged(object sender, EventArgs e) {
             this.updateUI();
         }
 
@@ -616,7 +616,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             }
         }
 
-        private void visitWebsiteWwwvelneliocomToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void visitMyOnlineAccountToolStripMenuItem_Click(object sender, EventArgs e) {
             using (new WaitCursor(this)) {
                 WindowsClientPersonalizationService wspers = WebServiceManager.Current.PersonalizationWS;
                 string onlineAccessUrl = wspers.GetOnlineAccessUrl(Options.Current.LoggedInUser.UserUniqueID);
@@ -718,7 +718,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             }
         }
 
-        private void fileExpiresCheckBox_CheckedChanged(object sender, EventArgs e) {
+        private void expiresDaysCheckBox_CheckedChanged(object sender, EventArgs e) {
             this.updateUI();
         }
 
@@ -861,19 +861,19 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.additionalRemarksTextBox.Text = Environment.NewLine + Environment.NewLine + Options.Current.Signature;
         }
 
-        private void expiresAfterCheckBox_CheckedChanged(object sender, EventArgs e) {
+        private void expiresAfterDownloadCountCheckBox_CheckedChanged(object sender, EventArgs e) {
             this.updateUI();
         }
 
-        private void expiresDaysComboBox_SelectedIndexChanged(object sender, EventArgs e) {
+        private void expiresDaysNumericUpDown_ValueChanged(object sender, EventArgs e) {
             this.updateUI();
         }
 
-        private void expiresAfterDownloadCountTextBox_TextChanged(object sender, EventArgs e) {
+        private void expiresAfterDownloadCountNumericUpDown_ValueChanged(object sender, EventArgs e) {
             this.updateUI();
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+        private void moreLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             if (this.moreGroupBox.Visible) {
                 this.hideMore();
             } else {
@@ -902,25 +902,25 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.ShowContextMenuStrip((Control)sender);
         }
 
-        private void dUMMYToolStripMenuItem_Click(object sender, EventArgs e) {
-            this.dUMMYToolStripMenuItem.Checked = true;
+        private void sendPasswordInDownloadEmailToolStripMenuItem_Click(object sender, EventArgs e) {
+            this.sendPasswordInDownloadEmailToolStripMenuItem.Checked = true;
             this.sendPasswordInSeparateEmailToolStripMenuItem.Checked = false;
             this.doNotSendPasswordToolStripMenuItem.Checked = false;
         }
 
         private void sendPasswordInSeparateEmailToolStripMenuItem_Click(object sender, EventArgs e) {
-            this.dUMMYToolStripMenuItem.Checked = false;
+            this.sendPasswordInDownloadEmailToolStripMenuItem.Checked = false;
             this.sendPasswordInSeparateEmailToolStripMenuItem.Checked = true;
             this.doNotSendPasswordToolStripMenuItem.Checked = false;
         }
 
         private void doNotSendPasswordToolStripMenuItem_Click(object sender, EventArgs e) {
-            this.dUMMYToolStripMenuItem.Checked = false;
+            this.sendPasswordInDownloadEmailToolStripMenuItem.Checked = false;
             this.sendPasswordInSeparateEmailToolStripMenuItem.Checked = false;
             this.doNotSendPasswordToolStripMenuItem.Checked = true;
         }
 
-        private void languageToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void languageToolStripMenuItem_DropDownOpening(object sender, EventArgs e) {
             this.checkFillLanguages();
             this.setLanguagesCheck();
         }
@@ -1081,7 +1081,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             receiversComboBox.SelectionLength = bufferSelectionLength;
 
             // item contraints
-            this.expiresDaysComboBox.Maximum = Options.Current.MaxLimitDays;
+            this.expiresDaysNumericUpDown.Maximum = Options.Current.MaxLimitDays;
         }
 
         #endregion

@@ -117,7 +117,7 @@ namespace VelneLio.Tests {
         public void VisitMyOnlineAccountOpensTheUsersFolderUrl() {
             MainForm form = this.Start();
             try {
-                Click(form, "visitWebsiteWwwvelneliocomToolStripMenuItem_Click");
+                Click(form, "visitMyOnlineAccountToolStripMenuItem_Click");
             } catch (System.ComponentModel.Win32Exception) {
                 // no program opens URLs on this machine
             }

@@ -20,8 +20,8 @@ namespace VelneLio.Tests {
         [Fact]
         public void LanguageMenuListsEachLanguageOnceWithTheChoiceChecked() {
             MainForm form = this.Start();
-            Click(form, "languageToolStripMenuItem_Click");
-            Click(form, "languageToolStripMenuItem_Click");
+            Click(form, "languageToolStripMenuItem_DropDownOpening");
+            Click(form, "languageToolStripMenuItem_DropDownOpening");
             Assert.Equal(new string[] { "Automatic [x]", "-", "Deutsch", "English", "-", "Improve translation?" }, menuTexts(form));
             this.Close(form);
         }
@@ -29,9 +29,9 @@ namespace VelneLio.Tests {
         [Fact]
         public void DeutschTranslatesAtOnceAndHoldsAfterRestartUntilAutomatic() {
             MainForm form = this.Start();
-            Call(form, "linkLabel1_LinkClicked", null, null);
+            Call(form, "moreLinkLabel_LinkClicked", null, null);
             Get<ComboBox>(form, "receiversComboBox").Text = "bob@example.com";
-            Click(form, "languageToolStripMenuItem_Click");
+            Click(form, "languageToolStripMenuItem_DropDownOpening");
             ToolStripMenuItem languageMenu = Get<ToolStripMenuItem>(form, "languageToolStripMenuItem");
             languageMenu.DropDownItems[2].PerformClick();
 
@@ -41,7 +41,7 @@ namespace VelneLio.Tests {
             Assert.Equal("« Weniger", Get<LinkLabel>(form, "moreLinkLabel").Text);
             Assert.Equal("bob@example.com", Get<ComboBox>(form, "receiversComboBox").Text);
             Assert.Equal("de", ((Pair<string, string>)Get<ComboBox>(form, "receiverLanguageComboBox").SelectedItem).Second);
-            Click(form, "languageToolStripMenuItem_Click");
+            Click(form, "languageToolStripMenuItem_DropDownOpening");
             Assert.Equal("Automatisch", menuTexts(form)[0]);
             Assert.Equal("Deutsch [x]", menuTexts(form)[2]);
             this.Close(form);

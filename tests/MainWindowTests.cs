@@ -37,14 +37,14 @@ namespace VelneLio.Tests {
             Assert.Equal("More »", link.Text);
             int width = form.Width;
 
-            Call(form, "linkLabel1_LinkClicked", link, null);
+            Call(form, "moreLinkLabel_LinkClicked", link, null);
             Assert.True(more.Visible);
             Assert.True(more.Right <= more.Parent.ClientSize.Width);
             Assert.Equal("« Less", link.Text);
             Assert.Equal(424 + 251 + 9, form.MinimumSize.Width);
             Assert.True(form.Width > width);
 
-            Call(form, "linkLabel1_LinkClicked", link, null);
+            Call(form, "moreLinkLabel_LinkClicked", link, null);
             Assert.False(more.Visible);
             Assert.Equal(width, form.Width);
             this.Close(form);
@@ -133,13 +133,13 @@ namespace VelneLio.Tests {
         [Fact]
         public void OptionsGroupCapsDaysKeepsOnePasswordModeAndListsLanguages() {
             MainForm form = this.Start();
-            NumericUpDown days = Get<NumericUpDown>(form, "expiresDaysComboBox");
+            NumericUpDown days = Get<NumericUpDown>(form, "expiresDaysNumericUpDown");
             Assert.Equal(7, days.Maximum);
             Assert.True(days.Value <= 7);
 
             Click(form, "sendPasswordInSeparateEmailToolStripMenuItem_Click");
             Click(form, "doNotSendPasswordToolStripMenuItem_Click");
-            Assert.False(Get<ToolStripMenuItem>(form, "dUMMYToolStripMenuItem").Checked);
+            Assert.False(Get<ToolStripMenuItem>(form, "sendPasswordInDownloadEmailToolStripMenuItem").Checked);
             Assert.False(Get<ToolStripMenuItem>(form, "sendPasswordInSeparateEmailToolStripMenuItem").Checked);
             Assert.True(Get<ToolStripMenuItem>(form, "doNotSendPasswordToolStripMenuItem").Checked);
 

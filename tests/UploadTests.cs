@@ -50,9 +50,9 @@ namespace VelneLio.Tests {
             Get<TextBox>(form, "passwordTextBox").Text = "secret";
             Click(form, "sendPasswordInSeparateEmailToolStripMenuItem_Click");
             Get<CheckBox>(form, "expiresDaysCheckBox").Checked = true;
-            Get<NumericUpDown>(form, "expiresDaysComboBox").Value = 5;
+            Get<NumericUpDown>(form, "expiresDaysNumericUpDown").Value = 5;
             Get<CheckBox>(form, "expiresAfterDownloadCountCheckBox").Checked = true;
-            Get<NumericUpDown>(form, "expiresAfterDownloadCountTextBox").Value = 3;
+            Get<NumericUpDown>(form, "expiresAfterDownloadCountNumericUpDown").Value = 3;
             Get<CheckBox>(form, "notifyUponDownloadCheckBox").Checked = true;
             Get<ComboBox>(form, "receiverLanguageComboBox").SelectedIndex = 0;
 
