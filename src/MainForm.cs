@@ -135,9 +135,9 @@ namespace VelneLio.WindowsClient.UI.Main {
             LogCentral.Current.LogInfo(string.Format(@"About to check for updates for client with version '{0}'.", thisAssemblyVersion));
             using (new WaitCursor()) {
                 WindowsClientUpdateCheckInfoInformation3 info = new WindowsClientUpdateCheckInfoInformation3();
-                info.VersionDate = System.IO.File.GetLastWriteTime(Assembly.GetEntryAssembly().Location);
+                info.VersionDate = File.GetLastWriteTime(Assembly.GetEntryAssembly().Location);
                 info.VersionNumber = Assembly.GetEntryAssembly().GetName().Version.ToString();
-                info.Culture = System.Globalization.CultureInfo.CurrentUICulture.LCID;
+                info.Culture = CultureInfo.CurrentUICulture.LCID;
                 // The client kind sent to the server is 3 for PortableApps, 2 for the single-file
                 // portable build and 1 otherwise.
                 info.VersionType = Code.Program.IsRunningAsPortableAppsCom ? 3 : (Code.Program.IsRunningAsSingleFilePortable ? 2 : 1);
@@ -280,19 +280,19 @@ namespace VelneLio.WindowsClient.UI.Main {
             this.moreGroupBox.Visible = true;
 
             if (this.RightToLeft != System.Windows.Forms.RightToLeft.Yes) {
-                this.normalGroupBox.Width = (this.moreGroupBox.Left - this.normalGroupBox.Left - 9);
+                this.normalGroupBox.Width = (this.moreGroupBox.Left - this.normalGroupBox.Left - PanelDistance);
             }
 
             // The minimum width grows by the side group plus a 9-pixel gap. Example: 424 + 251 + 9
             // = 684 with the designer sizes.
-            this.MinimumSize = new Size(_initialMinSize.Width + moreGroupBox.Width + 9, _initialMinSize.Height);
+            this.MinimumSize = new Size(_initialMinSize.Width + moreGroupBox.Width + PanelDistance, _initialMinSize.Height);
             this.Size = new Size(this.MinimumSize.Width, this.Height);
 
             // In right-to-left layout the groups are placed after the resize. Three 9-pixel gaps
             // surround the two groups. Example: 546 - 27 - 251 = 268.
             if (this.RightToLeft == System.Windows.Forms.RightToLeft.Yes) {
-                this.normalGroupBox.Left = moreGroupBox.Right + 9;
-                this.normalGroupBox.Width = this.panel2.ClientSize.Width - (9 * 3) - this.moreGroupBox.Width;
+                this.normalGroupBox.Left = moreGroupBox.Right + PanelDistance;
+                this.normalGroupBox.Width = this.panel2.ClientSize.Width - (PanelDistance * 3) - this.moreGroupBox.Width;
             }
 
             this.unselectEMailComboBox();
@@ -481,9 +481,9 @@ namespace VelneLio.WindowsClient.UI.Main {
                 info.AdditionalRemarks = this.additionalRemarksTextBox.Text.Trim();
                 // Receivers may be separated by semicolon, comma, space or tab.
                 info.EMailReceiverAddresses = this.receiversComboBox.Text.Trim().Split(new char[] { ';', ',', ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-                info.IsPasswordProtected = (this.protectWithPasswordCheckBox.Checked ? true : false);
+                info.IsPasswordProtected = this.protectWithPasswordCheckBox.Checked;
                 info.Password = this.passwordTextBox.Text.Trim();
-                info.DoesExpire = (this.expiresDaysCheckBox.Checked == true);
+                info.DoesExpire = this.expiresDaysCheckBox.Checked;
                 // The date is always computed, and DoesExpire decides whether it applies. Example:
                 // value 20 means now plus 20 days.
                 info.ExpirationDate = DateTime.Now.AddDays(ConvertHelper.ToInt32(this.expiresDaysNumericUpDown.Value));
@@ -542,8 +542,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             if (this.storeInDropboxCheckBox.Checked) {
                 if (!Options.Current.DropboxIsValid) {
                     using (DropboxLoginForm form = new DropboxLoginForm()) {
-                        bool result = (form.ShowDialog(this) == DialogResult.OK);
-                        return result;
+                        return form.ShowDialog(this) == DialogResult.OK;
                     }
                 } else {
                     return true;
@@ -600,17 +599,17 @@ namespace VelneLio.WindowsClient.UI.Main {
         }
 
         private void addFolderToolStripMenuItem_Click(object sender, EventArgs e) {
-            using (ExtendedFolderBrowserDialog ofd = new ExtendedFolderBrowserDialog()) {
-                ofd.ShowEditBox = true;
-                ofd.ShowNewFolderButton = false;
-                ofd.Description = Properties.Resources.Str_MainForm_SelectFolderToAdd;
-                ofd.SelectedPath = FormHelper.RestoreValue("InitialDirectory", Environment.GetFolderPath(Environment.SpecialFolder.Personal)) as string;
+            using (ExtendedFolderBrowserDialog fbd = new ExtendedFolderBrowserDialog()) {
+                fbd.ShowEditBox = true;
+                fbd.ShowNewFolderButton = false;
+                fbd.Description = Properties.Resources.Str_MainForm_SelectFolderToAdd;
+                fbd.SelectedPath = FormHelper.RestoreValue("InitialDirectory", Environment.GetFolderPath(Environment.SpecialFolder.Personal)) as string;
 
-                if (ofd.ShowDialog(this) == DialogResult.OK) {
+                if (fbd.ShowDialog(this) == DialogResult.OK) {
                     // The parent of the chosen folder is remembered, so the next dialog opens one
                     // level up.
-                    FormHelper.SaveValue("InitialDirectory", Path.GetDirectoryName(ofd.SelectedPath));
-                    this.addFolderToList(ofd.SelectedPath);
+                    FormHelper.SaveValue("InitialDirectory", Path.GetDirectoryName(fbd.SelectedPath));
+                    this.addFolderToList(fbd.SelectedPath);
                     this.updateUI();
                 }
             }
@@ -1080,7 +1079,7 @@ namespace VelneLio.WindowsClient.UI.Main {
             receiversComboBox.SelectionStart = bufferSelectionStart;
             receiversComboBox.SelectionLength = bufferSelectionLength;
 
-            // item contraints
+            // item constraints
             this.expiresDaysNumericUpDown.Maximum = Options.Current.MaxLimitDays;
         }
 
